@@ -1,0 +1,7 @@
+namespace DalmeVo.Core.Redis
+{
+    public interface IRedisConfigurationProvider
+    {
+        string GetConnectionString(string connectionStringName);
+    }
+}
