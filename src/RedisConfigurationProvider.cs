@@ -16,9 +16,9 @@ namespace DalmeVo.Infrastructure.Redis
         /// </summary>
         private readonly ConcurrentDictionary<string, Lazy<string>> _connectionStrings = new();
 
-        public RedisConfigurationProvider(IConfiguration Configuration)
+        public RedisConfigurationProvider(IConfiguration configuration)
         {
-            _configuration = Configuration;
+            _configuration = configuration;
         }
 
         public string GetConnectionString(string connectionStringName)
