@@ -24,8 +24,8 @@ namespace DalmeVo.Infrastructure.Redis
         public string GetConnectionString(string connectionStringName)
         {
             // A null result is cached too, so a missing name is never re-read.
-            return _connectionStrings.GetOrAdd(connectionStringName, connecStringName =>
-            new Lazy<string>(() => _configuration.GetConnectionString(connecStringName), LazyThreadSafetyMode.ExecutionAndPublication))!.Value;
+            return _connectionStrings.GetOrAdd(connectionStringName, name =>
+            new Lazy<string>(() => _configuration.GetConnectionString(name), LazyThreadSafetyMode.ExecutionAndPublication))!.Value;
         }
     }
 }
