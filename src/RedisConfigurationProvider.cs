@@ -25,7 +25,7 @@ namespace DalmeVo.Infrastructure.Redis
         {
             // A null result is cached too, so a missing name is never re-read.
             return _connectionStrings.GetOrAdd(connectionStringName, name =>
-            new Lazy<string>(() => _configuration.GetConnectionString(name), LazyThreadSafetyMode.ExecutionAndPublication))!.Value;
+            new Lazy<string>(() => _configuration.GetConnectionString(name), LazyThreadSafetyMode.ExecutionAndPublication)).Value;
         }
     }
 }
